@@ -292,10 +292,10 @@ namespace AavsoReportGenerator
                             errorwriter.WriteLine("======================================");
                             errorwriter.WriteLine("Eliminate Objects from Exclusion File:");
                             errorwriter.WriteLine("======================================");
-                            if (File.Exists(Environment.CurrentDirectory + "\\" + textBox_ExclusionFile.Text))
+                            if (File.Exists(Path.Combine(Environment.CurrentDirectory, textBox_ExclusionFile.Text)))
                             {
                                 string filename = textBox_ExclusionFile.Text;
-                                StreamReader sr = new StreamReader(Environment.CurrentDirectory + "\\" + filename);
+                                StreamReader sr = new StreamReader(Path.Combine(Environment.CurrentDirectory, filename));
                                 string line;
                                 ArrayList optlist = new ArrayList();
                                 while ((line = sr.ReadLine()) != null)
