@@ -192,11 +192,6 @@ namespace AavsoReportGenerator.Tests
             Assert.Contains("No AAVSO report files found.", Generate().Controls["txtOutput"].Text);
 
             WriteReport("AavsoReport1.txt", Reading("SS CYG", "2460001.1", "0.010"));
-            AavsoReportGenerator notANumber = Open();
-            notANumber.Controls["textBox_MagnitudeError"].Text = "abc";
-            Generate(notANumber, "checkBox_EliminateMagnitudeError");
-            Assert.Equal("ERROR!", notANumber.Controls["label_Status"].Text);
-
             Environment.CurrentDirectory = dir;
             Assert.Contains("Exclusion File does not exist.", Generate("checkBox_useExclusionList").Controls["txtOutput"].Text);
 
@@ -205,6 +200,12 @@ namespace AavsoReportGenerator.Tests
             string output = Generate("checkBox_useExclusionList", "checkBox_WriteToExclusionFiles").Controls["txtOutput"].Text;
             Assert.Contains("ERROR: File does not exist: " + target, output);
             Assert.False(File.Exists(target));
+
+            // Last: the failed run leaves its report files open
+            AavsoReportGenerator notANumber = Open();
+            notANumber.Controls["textBox_MagnitudeError"].Text = "abc";
+            Generate(notANumber, "checkBox_EliminateMagnitudeError");
+            Assert.Equal("ERROR!", notANumber.Controls["label_Status"].Text);
         }
 
         [Fact]
