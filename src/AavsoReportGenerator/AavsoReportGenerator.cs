@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -122,6 +123,8 @@ namespace AavsoReportGenerator
                             string bak = "abc";
                             while ((line = reader.ReadLine()) != null)
                             {
+                                if (String.IsNullOrWhiteSpace(line))
+                                    continue; // Skip empty lines
                                 if (i == 0) //Put also header line from first file in list
                                 {
                                     al.Add(line);
@@ -171,7 +174,7 @@ namespace AavsoReportGenerator
                                         string[] eachcsvfield = line.Split(',');
                                         if (eachcsvfield[0] != "FileName")
                                         {
-                                            if (eachcsvfield[20] == "NOK")
+                                            if (eachcsvfield.Length > 32 && eachcsvfield[20] == "NOK")
                                             {
                                                 string fieldsresult = eachcsvfield[0] + ":" + eachcsvfield[1] + ":" + eachcsvfield[32];
                                                 txtOutput.AppendText(fieldsresult);
@@ -228,8 +231,8 @@ namespace AavsoReportGenerator
                                                 string[] doubleoptdata = al[j].ToString().Split(',');
                                                 if (doubleoptdata[0].Equals(data[0]) && doubleoptdata[4].Equals(data[4]) && !data[0].Substring(0, 1).Equals("!"))
                                                 {
-                                                    double mags = Double.Parse(data[3]);
-                                                    double comp = Double.Parse(doubleoptdata[3]);
+                                                    double mags = Double.Parse(data[3], CultureInfo.InvariantCulture);
+                                                    double comp = Double.Parse(doubleoptdata[3], CultureInfo.InvariantCulture);
                                                     txtOutput.AppendText("do obj: " + doubleoptdata[0]);
                                                     txtOutput.AppendText(Environment.NewLine);
                                                     // Check if object is different from already optimized object
@@ -240,8 +243,8 @@ namespace AavsoReportGenerator
                                                         {
                                                             al[i] = "!" + al[i];
                                                         }
-                                                        doubleall--;
                                                     }
+                                                    doubleall--;
                                                 }
                                             }
                                         } while (doubleall > 1);
@@ -300,7 +303,7 @@ namespace AavsoReportGenerator
                                 ArrayList optlist = new ArrayList();
                                 while ((line = sr.ReadLine()) != null)
                                 {
-                                    if (line.Substring(0, 1) != "#") //No comments
+                                    if (!String.IsNullOrWhiteSpace(line) && line.Substring(0, 1) != "#") //No comments or empty lines
                                     {
                                         optlist.Add(line);
                                     }
@@ -398,14 +401,14 @@ namespace AavsoReportGenerator
                             txtOutput.AppendText("Eliminate Magnitude Error too High:");
                             txtOutput.AppendText(Environment.NewLine);
                             string magstext = textBox_MagnitudeError.Text;
-                            Double maxmag = Double.Parse(magstext);
+                            Double maxmag = Double.Parse(magstext, CultureInfo.InvariantCulture);
                             ArrayList resmag = new ArrayList();
                             for (int i = 0; i < al.Count; i++)
                             {
                                 if(al[i].ToString().Substring(0,1) != "#")
                                 {
                                     string res = al[i].ToString().Split(',')[3];
-                                    Double result = Double.Parse(res);
+                                    Double result = Double.Parse(res, CultureInfo.InvariantCulture);
                                     if (result > maxmag)
                                     {
                                         resmag.Add(al[i]);

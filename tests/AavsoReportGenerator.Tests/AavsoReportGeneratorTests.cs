@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,6 +16,7 @@ namespace AavsoReportGenerator.Tests
         private const string Header2 = "#OBSCODE=XYZ";
         private readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly string startDirectory = Environment.CurrentDirectory;
+        private readonly CultureInfo startCulture = CultureInfo.CurrentCulture;
         private readonly List<Form> forms = new List<Form>();
 
         public AavsoReportGeneratorTests()
@@ -26,6 +28,7 @@ namespace AavsoReportGenerator.Tests
         {
             forms.ForEach(form => form.Dispose());
             Environment.CurrentDirectory = startDirectory;
+            CultureInfo.CurrentCulture = startCulture;
             Directory.Delete(dir, true);
         }
 
@@ -88,8 +91,8 @@ namespace AavsoReportGenerator.Tests
         [Fact]
         public void Merge_KeepsFirstHeaderAndEveryReading_AndNeverOverwritesAReport()
         {
-            WriteReport("AavsoReport1.txt", Reading("SS CYG", "2460001.1", "0.010"));
-            WriteReport("AavsoReport2.txt", Reading("RR LYR", "2460001.2", "0.020"));
+            WriteReport("AavsoReport1.txt", Reading("SS CYG", "2460001.1", "0.010"), "");
+            WriteReport("AavsoReport2.txt", "", Reading("RR LYR", "2460001.2", "0.020"));
             File.WriteAllLines(Path.Combine(dir, "notes.txt"), new[] { "not a report" });
 
             Generate();
@@ -108,7 +111,7 @@ namespace AavsoReportGenerator.Tests
         public void CheckEmptyAavsoFiles_NamesReportsWithOnlyHeaderLines()
         {
             WriteReport("AavsoReport1.txt", Reading("SS CYG", "2460001.1", "0.010"));
-            WriteReport("AavsoReport2.txt");
+            WriteReport("AavsoReport2.txt", "");
 
             Generate("checkBox_EmptyAAVSO");
 
@@ -124,7 +127,7 @@ namespace AavsoReportGenerator.Tests
             string[] nok = Enumerable.Range(0, 33).Select(i => "nok" + i).ToArray();
             nok[20] = "NOK";
             File.WriteAllLines(Path.Combine(dir, "CsvReport1.csv"),
-                new[] { "LesvePhotometry results", "FileName,Object", string.Join(",", ok), string.Join(",", nok) });
+                new[] { "LesvePhotometry results", "FileName,Object", string.Join(",", ok), "", "short,row", string.Join(",", nok) });
 
             Generate("checkBox_CSVerrors");
 
@@ -136,6 +139,8 @@ namespace AavsoReportGenerator.Tests
         [Fact]
         public void EliminateMagnitudeError_LeavesOutReadingsAboveTheLimit()
         {
+            // Reports and the limit are written with a dot, whatever the culture
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             WriteReport("AavsoReport1.txt", Reading("SS CYG", "2460001.1", "0.010"), Reading("RR LYR", "2460001.2", "0.500"));
 
             Generate("checkBox_EliminateMagnitudeError");
@@ -147,16 +152,17 @@ namespace AavsoReportGenerator.Tests
         [Fact]
         public void OptimizeDoubleReadings_KeepsTheReadingWithTheSmallerError()
         {
-            WriteReport("AavsoReport1.txt", Reading("SS CYG", "2460001.1", "0.050"), Reading("RR LYR", "2460001.1", "0.010"));
-            WriteReport("AavsoReport2.txt", Reading("SS CYG", "2460001.2", "0.020"));
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            WriteReport("AavsoReport1.txt", Reading("SS CYG", "2460001.1", "0.05"), Reading("RR LYR", "2460001.1", "0.010"));
+            WriteReport("AavsoReport2.txt", Reading("SS CYG", "2460001.2", "0.020"), Reading("RR LYR", "2460001.1", "0.010"));
 
             Generate("checkBox_doubleoptimization");
 
             string[] report = ReportLines();
             Assert.Contains(Reading("SS CYG", "2460001.2", "0.020"), report);
             Assert.Contains(Reading("RR LYR", "2460001.1", "0.010"), report);
-            Assert.DoesNotContain(Reading("SS CYG", "2460001.1", "0.050"), report);
-            Assert.Contains("DEL: " + Reading("SS CYG", "2460001.1", "0.050"), ErrorLines());
+            Assert.DoesNotContain(Reading("SS CYG", "2460001.1", "0.05"), report);
+            Assert.Contains("DEL: " + Reading("SS CYG", "2460001.1", "0.05"), ErrorLines());
         }
 
         [Fact]
@@ -164,7 +170,7 @@ namespace AavsoReportGenerator.Tests
         {
             string target = Path.Combine(dir, "excluded.txt");
             File.WriteAllText(target, "");
-            File.WriteAllLines(Path.Combine(dir, "Exclusion.txt"), new[] { "# object;file", "SS CYG;" + target, "RR LYR;NOFILE" });
+            File.WriteAllLines(Path.Combine(dir, "Exclusion.txt"), new[] { "# object;file", "SS CYG;" + target, "", "RR LYR;NOFILE" });
             WriteReport("AavsoReport1.txt", Reading("SS CYG", "2460001.1", "0.010"), Reading("RR LYR", "2460001.1", "0.020"), Reading("T CRB", "2460001.1", "0.030"));
             Environment.CurrentDirectory = dir;
 
