@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace AavsoReportGenerator
@@ -78,9 +77,9 @@ namespace AavsoReportGenerator
                     string[] csvfiles = Directory.GetFiles(txtDirectory.Text, "CsvReport*.csv", SearchOption.TopDirectoryOnly);
 
                     // Check we found any...
-                    txtOutput.AppendText("AAVSO Report files found: " + files.Count<string>().ToString() + "\n");
+                    txtOutput.AppendText("AAVSO Report files found: " + files.Length.ToString() + "\n");
                     txtOutput.AppendText(Environment.NewLine);
-                    if (files.Count<string>() != 0)
+                    if (files.Length != 0)
                     {
                         // Yes
                         // Create filename of AAVSO report
@@ -114,11 +113,11 @@ namespace AavsoReportGenerator
                         errorwriter.WriteLine("===========================");
                         errorwriter.WriteLine("Checking Empty AAVSO files:");
                         errorwriter.WriteLine("===========================");
-                        for (int i = 0; i < files.Count<string>(); i++)
+                        for (int i = 0; i < files.Length; i++)
                         {
-                            txtOutput.AppendText("Processing file: " + files[i].ToString());
+                            txtOutput.AppendText("Processing file: " + files[i]);
                             txtOutput.AppendText(Environment.NewLine);
-                            StreamReader reader = new StreamReader(files[i].ToString());
+                            StreamReader reader = new StreamReader(files[i]);
                             string line;
                             string bak = "abc";
                             while ((line = reader.ReadLine()) != null)
@@ -147,7 +146,7 @@ namespace AavsoReportGenerator
                             // Check for emtpy AAVSO files
                             if(checkBox_EmptyAAVSO.Checked)
                                 if (bak.Substring(0, 1) == "#")
-                                    errorwriter.WriteLine("AAVSO EMPTY: " + Path.GetFileName(files[i].ToString()));
+                                    errorwriter.WriteLine("AAVSO EMPTY: " + Path.GetFileName(files[i]));
                             reader.Close();
                             reader.Dispose();
                             reader = null;
@@ -162,9 +161,9 @@ namespace AavsoReportGenerator
                             errorwriter.WriteLine("===================");
                             errorwriter.WriteLine("Checking CSV files:");
                             errorwriter.WriteLine("===================");
-                            for (int i = 0; i < csvfiles.Count<string>(); i++)
+                            for (int i = 0; i < csvfiles.Length; i++)
                             {
-                                StreamReader reader = new StreamReader(csvfiles[i].ToString());
+                                StreamReader reader = new StreamReader(csvfiles[i]);
                                 string line;
                                 while ((line = reader.ReadLine()) != null)
                                 {
