@@ -8,10 +8,10 @@ namespace AavsoReportGenerator.Properties {
         {
             get
             {
-                return (Settings)defaultInstance;
+                return defaultInstance;
             }
         }
 
-        private static global::System.Configuration.ApplicationSettingsBase defaultInstance = ((global::System.Configuration.ApplicationSettingsBase)(global::System.Configuration.SettingsBase.Synchronized(new Settings())));
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.SettingsBase.Synchronized(new Settings())));
     }
 }
